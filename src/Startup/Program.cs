@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+using AppContext;
+
+namespace Startup
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application.
+        /// </summary>
+        [MTAThread]
+        static void Main()
+        {
+            Application.Run(new DisplayProfile());
+        }
+    }
+}
