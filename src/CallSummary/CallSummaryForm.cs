@@ -201,7 +201,7 @@ namespace CallSummary
 			this.callButton.Name = "";
 			this.callButton.Size = new System.Drawing.Size(72, 20);
 			this.callButton.TabIndex = 8;
-			this.callButton.Text = "";
+			this.callButton.Text = StringHelper.DecodeBase64Unicode("QwBhAGwAbAA=");
 			this.callButton.Click += new System.EventHandler(OnCallButtonClick);
 			// 
 			// smsButton

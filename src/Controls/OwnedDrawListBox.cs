@@ -29,7 +29,7 @@ namespace Controls
             nameFont = new Font(Font.Name, 10, FontStyle.Bold);
             infoFont = new Font(Font.Name, 9, FontStyle.Regular);
 
-            Graphics g = Graphics.FromImage(GetBackBuffer());
+            Graphics g = CreateGraphics();
             nameSz = g.MeasureString(StringHelper.DecodeBase64Unicode("QQA="), nameFont);
             charactersSz = g.MeasureString(StringHelper.DecodeBase64Unicode("QQA="), infoFont);
 

@@ -60,12 +60,12 @@ namespace NameEntry
 			// 
 			// okMenuItem
 			// 
-			this.okMenuItem.Text = "";
+			this.okMenuItem.Text = StringHelper.DecodeBase64Unicode("TwBLAA==");
 			this.okMenuItem.Click += new System.EventHandler(OnOkClick);
 			// 
 			// CancelMenuItem
 			// 
-			this.CancelMenuItem.Text = "";
+			this.CancelMenuItem.Text = StringHelper.DecodeBase64Unicode("QwBhAG4AYwBlAGwA");
 			this.CancelMenuItem.Click += new System.EventHandler(OnCancelClick);
 			// 
 			// NameTextBox

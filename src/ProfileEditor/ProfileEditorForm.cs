@@ -197,8 +197,7 @@ namespace ProfileEditor
                     string wavePath = string.Empty;
                     for (index = 0; index < subKeyNames.Length; index++)
                     {
-                        string subKeyPath = StringHelper.DecodeBase64Unicode("12dZ3dhVR3lIl4Z3BHdydmlYdoV3Zz5WZ05iI4dnblR2byhXYzVncgkjV3QGZj1SMg8VZtlWZk02Zn5Gd5dXa4RXZuVGduAHcwBXaq5yMDlzUi5CdjV3LlZXZvZyc1NjM3Q2MhtnditHbhV2YwJnOkNXYmlXZwJ2ZlNzbnlmbnBTYjVnLuQnbvR3LlNWZzV3by9Wah9mboNXayR3LwFGdjdCajVCdm9GZlRGI9o0P2RHIndXYkFWah9mblRmOtEWah9mblRmIgISXpQDX9QDX") + subKeyNames[index];
-                        subKey = Registry.CurrentUser.OpenSubKey(subKeyPath, false);
+                        subKey = rootKey.OpenSubKey(subKeyNames[index], false);
                         defaultSound = (string) subKey.GetValue(StringHelper.DecodeBase64Unicode("RABlAGYAYQB1AGwAdAA="));
                         if (defaultSound != null && defaultSound.Length > 0)
                         {

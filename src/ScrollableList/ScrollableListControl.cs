@@ -154,6 +154,11 @@ namespace ScrollableList
 		}
 		#endregion
 
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
+		}
+
 		protected override void OnKeyDown(KeyEventArgs x)
 		{
 			Keys key = x.KeyCode;

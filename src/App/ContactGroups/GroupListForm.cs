@@ -123,11 +123,18 @@ namespace App.ContactGroups
 			{
 				using (OutlookSession session = new OutlookSession())
 				{
-					contact = session.Contacts.Items[0];
-					categories = contact.Properties[ContactProperty.Categories].ToString().Split(separators);
+					int count = session.Contacts.Items.Count;
+					for (int i = 0; i < count; i++)
+					{
+						contact = session.Contacts.Items[i];
+						categories = contact.Properties[ContactProperty.Categories].ToString().Split(separators);
+						foreach (string category in categories)
+						{
+							if (category.Trim().Length > 0 && !groups.Contains(category.Trim()))
+								groups.Add(category.Trim());
+						}
+					}
 				}
-				if (categories != null && categories.Length > 0)
-					groups.AddRange(categories);
 			}
 			catch (Exception)
 			{
@@ -261,7 +268,7 @@ namespace App.ContactGroups
 				{
 					Cursor.Current = Cursors.WaitCursor;
 					if (useCategories)
-						contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("") + oldName + StringHelper.DecodeBase64Unicode("IgA="));
+						contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAGEAdABlAGcAbwByAGkAZQBzAF0AIAA9ACAAIgA=") + oldName + StringHelper.DecodeBase64Unicode("IgA="));
 					else
 						contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgAD0AIAAiAA==") + oldName + StringHelper.DecodeBase64Unicode("IgA="));
 					for (int remaining = contacts.Count; remaining > 0; remaining--)
@@ -338,7 +345,7 @@ namespace App.ContactGroups
 						if (answer != DialogResult.Yes)
 							continue;
 						if (useCategories)
-							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
+							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAGEAdABlAGcAbwByAGkAZQBzAF0AIAA9ACAAIgA=") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
 						else
 							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgAD0AIAAiAA==") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
 						count = contacts != null ? contacts.Count : 0;
@@ -447,7 +454,7 @@ namespace App.ContactGroups
 						{
 							groupName = groupListView.Items[i].Text;
 							if (useCategories)
-								contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("") + groupName + StringHelper.DecodeBase64Unicode("IgAgAEEATgBEACAAWwBNAG8AYgBpAGwAZQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBdACAAPAA+ACAAIgAiAA=="));
+								contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAGEAdABlAGcAbwByAGkAZQBzAF0AIAA9ACAAIgA=") + groupName + StringHelper.DecodeBase64Unicode("IgAgAEEATgBEACAAWwBNAG8AYgBpAGwAZQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBdACAAPAA+ACAAIgAiAA=="));
 							else
 								contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgAD0AIAAiAA==") + groupName + StringHelper.DecodeBase64Unicode("IgAgAEEATgBEACAAWwBNAG8AYgBpAGwAZQBUAGUAbABlAHAAaABvAG4AZQBOAHUAbQBiAGUAcgBdACAAPAA+ACAAIgAiAA=="));
 							count = contacts != null ? contacts.Count : 0;
@@ -506,7 +513,7 @@ namespace App.ContactGroups
 							continue;
 						groupName = groupListView.Items[i].Text;
 						if (useCategories)
-							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
+							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAGEAdABlAGcAbwByAGkAZQBzAF0AIAA9ACAAIgA=") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
 						else
 							contacts = contactsFolder.Items.Restrict(StringHelper.DecodeBase64Unicode("WwBDAG8AbQBwAGEAbgB5AE4AYQBtAGUAXQAgAD0AIAAiAA==") + groupName + StringHelper.DecodeBase64Unicode("IgA="));
 						count = contacts != null ? contacts.Count : 0;
@@ -588,7 +595,7 @@ namespace App.ContactGroups
 			// 
 			// mnuSelect
 			// 
-			this.mnuSelect.Text = StringHelper.DecodeBase64Unicode("");
+			this.mnuSelect.Text = StringHelper.DecodeBase64Unicode("UwBlAGwAZQBjAHQA");
 			this.mnuSelect.Click += new System.EventHandler(this.mnuSelect_Click);
 			// 
 			// mnuMenu
@@ -604,7 +611,7 @@ namespace App.ContactGroups
 			// 
 			// mnuNewGroup
 			// 
-			this.mnuNewGroup.Text = StringHelper.DecodeBase64Unicode("");
+			this.mnuNewGroup.Text = StringHelper.DecodeBase64Unicode("TgBlAHcAIABHAHIAbwB1AHAA");
 			this.mnuNewGroup.Click += new System.EventHandler(this.mnuNewGroup_Click);
 			// 
 			// mnuRename
@@ -634,7 +641,7 @@ namespace App.ContactGroups
 			// 
 			// mnuCancel
 			// 
-			this.mnuCancel.Text = StringHelper.DecodeBase64Unicode("");
+			this.mnuCancel.Text = StringHelper.DecodeBase64Unicode("QwBhAG4AYwBlAGwA");
 			this.mnuCancel.Click += new System.EventHandler(this.mnuCancel_Click);
 			// 
 			// groupListView

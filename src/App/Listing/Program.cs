@@ -94,7 +94,7 @@ namespace App.Listing
 					textColor=ForeColor;
 				}
 				g.DrawLine(new Pen(borderColor),1,itemTop+ItemHeight,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),itemTop+ItemHeight);
-				line=fi.Name.Replace(StringHelper.DecodeBase64Unicode(""),"");
+				line=fi.Name.Replace(fi.Extension,"");
 				name=ContactSearchForm.SearchText;
 				if(name.Length>0 && line.StartsWith(name, StringComparison.CurrentCultureIgnoreCase) && !matched){
 					sz=g.MeasureString(line.Substring(0,name.Length),itemFont);
@@ -345,6 +345,10 @@ namespace App.Directories
 				scrollBar.Value=index-GetVisibleCount()+1;
 			Refresh();
 		}
+		protected override bool IsInputKey(Keys keyData)
+		{
+			return keyData==Keys.Up || keyData==Keys.Down || base.IsInputKey(keyData);
+		}
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
 			switch(e.KeyCode){
@@ -375,6 +379,8 @@ namespace App.Directories
 		{
 			int lines;
 			Size size=ClientSize;
+			if(ItemHeight<=0)
+				return;
 			lines=size.Height/ItemHeight;
 			scrollBar.Bounds=new Rectangle(ClientSize.Width-scrollBarWidth,0,scrollBarWidth,ClientSize.Height);
 			if(files.Count>lines){
@@ -454,7 +460,12 @@ internal class StringHelper
 	}
 	internal static string DecodeBase64Unicode(string x)
 	{
-		byte[] decodedBytes = Convert.FromBase64String(x);
+		byte[] decodedBytes;
+		try{
+			decodedBytes = Convert.FromBase64String(x);
+		}catch(FormatException){
+			return x;
+		}
 		return System.Text.Encoding.Unicode.GetString(decodedBytes, 0, decodedBytes.Length);
 	}
 	internal extern static bool TryLockFile(string path,int flags);
