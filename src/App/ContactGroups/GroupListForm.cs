@@ -130,8 +130,9 @@ namespace App.ContactGroups
 						categories = contact.Properties[ContactProperty.Categories].ToString().Split(separators);
 						foreach (string category in categories)
 						{
-							if (category.Trim().Length > 0 && !groups.Contains(category.Trim()))
-								groups.Add(category.Trim());
+							string name = category.Trim();
+							if (name.Length > 0 && !groups.Contains(name))
+								groups.Add(name);
 						}
 					}
 				}
