@@ -145,7 +145,7 @@ namespace Tests
         {
             using var app = new Session();
             string[] groups = null;
-            InGroups(app, true, f => Click(f, "New Group"),
+            InGroups(app, true, f => { Click(f, "New Group"); groups = Groups(f); },
                 Name("Tennis"),
                 Expect<GroupEditDialog>(d =>
                 {
@@ -159,7 +159,6 @@ namespace Tests
                 MessageBox());
             Assert.Equal("Business, Golf, Tennis", Store()["Adams, Alice"]["Categories"]);
             Assert.Equal("Personal, Golf, Tennis", Store()["Brown, Bob"]["Categories"]);
-            InGroups(app, true, f => groups = Groups(f));
             Assert.Equal(new[] { "Business", "Golf", "Tennis", "Personal" }, groups);
         }
 

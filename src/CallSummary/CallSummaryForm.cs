@@ -191,7 +191,7 @@ namespace CallSummary
 			this.phoneLabel.Location = new System.Drawing.Point(4, 208);
 			this.phoneLabel.Name = "";
 			this.phoneLabel.Size = new System.Drawing.Size(61, 20);
-			this.phoneLabel.Text = "";
+			this.phoneLabel.Text = StringHelper.DecodeBase64Unicode("TgB1AG0AYgBlAHIAOgA=");
 			// 
 			// callButton
 			// 

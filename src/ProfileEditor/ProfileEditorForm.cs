@@ -449,7 +449,7 @@ namespace ProfileEditor
             this.labelRingTone.Location = new Point(4, 0xf3);
             this.labelRingTone.Name = StringHelper.DecodeBase64Unicode("251hdA2XsgilZlNWaywlZ2VWbzlWat1Cc30jX5pDdy5Ie0x3bsByag4WZ05CI5N3bwRHaj1CI5pDdy5Ie0x3bsB3Lj9WeCFziA4yO83tLq0nbxwFXn52bjBidlRHajJCIgADItFGcf11cgU3PyATdhlnYptWP38ye3tnapRWYv4WYo5yU");
             this.labelRingTone.Size = new Size(0x41, 20);
-            this.labelRingTone.Text = StringHelper.DecodeBase64Unicode("");
+            this.labelRingTone.Text = StringHelper.DecodeBase64Unicode("UgBpAG4AZwB0AG8AbgBlADoA");
             this.labelSmsTone.Font = new Font(StringHelper.DecodeBase64Unicode("k5uWZtFWau4lQ5pTLk"), 9f, FontStyle.Bold);
             this.labelSmsTone.ForeColor = Color.FromArgb(0x40, 0x40, 0x40);
             this.labelSmsTone.Location = new Point(5, 0x128);
@@ -636,7 +636,7 @@ namespace ProfileEditor
             this.labelVoice.Location = new Point(0, 0x201);
             this.labelVoice.Name = StringHelper.DecodeBase64Unicode("251hdA2Xsgilc/k3Mp8EbvNmch9Cc30jXv9SY0FWa3gTZm9Cc30jX5pDdy5Ie0x3bsJXYkBSWh8Vbsl2L19mZvBiNzTYdlhGd4JHaihnblBych5WY05CI5N3bwRHaj1icIIVbsl2LvEVavA3QgMERwYjK6gCMgAicwnLu9WYEZmbof3TvRXauRHZnlHQsV3QsRXH8VUZ85UbfplRuJSLSdlZlBCI0FmQnppLkN2czgCeg8VbsZnIu4CI5ACdzdmLz42ZhBiIvpXLSZ2bkVGJggCdvJHdzVmcpaCLl5WbNh3YuoDIsdncgASKw4yO8VGZ05CdfRnTjFCIK8lIsBiSi8UVvxWanlGc94yJ");
             this.labelVoice.Size = new Size(0x4f, 20);
-            this.labelVoice.Text = StringHelper.DecodeBase64Unicode("");
+            this.labelVoice.Text = StringHelper.DecodeBase64Unicode("VgBvAGkAYwBlAG0AYQBpAGwAOgA=");
             this.labelSoundColumn.Font = new Font(StringHelper.DecodeBase64Unicode("k5uWZtFWau4lQ5pTLk"), 8f, FontStyle.Bold);
             this.labelSoundColumn.ForeColor = Color.FromArgb(0x40, 0x40, 0x40);
             this.labelSoundColumn.Location = new Point(0x4e, 0x19e);
@@ -648,7 +648,7 @@ namespace ProfileEditor
             this.labelVibrateColumn.Location = new Point(0x73, 0x19e);
             this.labelVibrateColumn.Name = StringHelper.DecodeBase64Unicode("251hdA2Xsgiu9iexJ9TygHcelR3Cxk2wrNRMSZygIwkJ3g40OcdncZlGM2lGbj1iQiAienJCZsxmcvRHdpRGI9YTM3sEQ9cmR39kMjokRKgUTQZ0cQdFQOxTP2Y0NIB0OXV13g42");
             this.labelVibrateColumn.Size = new Size(0x31, 14);
-            this.labelVibrateColumn.Text = StringHelper.DecodeBase64Unicode("");
+            this.labelVibrateColumn.Text = StringHelper.DecodeBase64Unicode("VgBpAGIAcgBhAHQAZQA=");
             this.labelDisplayColumn.Font = new Font(StringHelper.DecodeBase64Unicode("k5uWZtFWau4lQ5pTLk"), 8f, FontStyle.Bold);
             this.labelDisplayColumn.ForeColor = Color.FromArgb(0x40, 0x40, 0x40);
             this.labelDisplayColumn.Location = new Point(0x90, 0x1af);

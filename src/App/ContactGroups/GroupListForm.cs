@@ -139,7 +139,7 @@ namespace App.ContactGroups
 			}
 			catch (Exception)
 			{
-				MessageBox.Show(StringHelper.DecodeBase64Unicode(""));
+				MessageBox.Show(StringHelper.DecodeBase64Unicode("VABoAGUAIABnAHIAbwB1AHAAcwAgAGMAbwB1AGwAZAAgAG4AbwB0ACAAYgBlACAAcgBlAGEAZAAuACAAUABsAGUAYQBzAGUAIAB0AHIAeQAgAGEAZwBhAGkAbgA="));
 				return null;
 			}
 			return groups;
@@ -158,7 +158,7 @@ namespace App.ContactGroups
 					nameForm.Dispose();
 					if (groupName.Length == 0)
 					{
-						MessageBox.Show(StringHelper.DecodeBase64Unicode(""));
+						MessageBox.Show(StringHelper.DecodeBase64Unicode("UABsAGUAYQBzAGUAIABlAG4AdABlAHIAIABhACAAbgBhAG0AZQAgAGYAbwByACAAdABoAGUAIABnAHIAbwB1AHAAIQA="));
 						return;
 					}
 					if (GroupExists(groupName))
@@ -180,6 +180,7 @@ namespace App.ContactGroups
 					}
 					editDialog.Dispose();
 					Activate();
+					GroupListForm_Activated(this, EventArgs.Empty);
 					groupListView.Refresh();
 				}
 				else
@@ -225,11 +226,12 @@ namespace App.ContactGroups
 				editDialog.IsEditCompanyGroup = true;
 			if (editDialog.ShowDialog() == DialogResult.OK)
 			{
-				MessageBox.Show(StringHelper.DecodeBase64Unicode("") + groupName);
+				MessageBox.Show(StringHelper.DecodeBase64Unicode("UwBhAHYAZQBkACAARwByAG8AdQBwADoAIAA=") + groupName);
 				AppContext.DisplayProfile.GroupsChanged = true;
 			}
 			editDialog.Dispose();
 			Activate();
+			GroupListForm_Activated(this, EventArgs.Empty);
 		}
 
 		private void mnuRename_Click(object sender, EventArgs e)
@@ -254,7 +256,7 @@ namespace App.ContactGroups
 			nameForm.Dispose();
 			if (newName.Length <= 0)
 			{
-				MessageBox.Show(StringHelper.DecodeBase64Unicode(""));
+				MessageBox.Show(StringHelper.DecodeBase64Unicode("UABsAGUAYQBzAGUAIABlAG4AdABlAHIAIABhACAAbgBlAHcAIABuAGEAbQBlACAAZgBvAHIAIAB0AGgAZQAgAGcAcgBvAHUAcAAhAA=="));
 				return;
 			}
 			if (GroupExists(newName))
@@ -295,9 +297,9 @@ namespace App.ContactGroups
 			}
 			MessageBox.Show(string.Concat(new string[]
 			{
-				StringHelper.DecodeBase64Unicode(""),
+				StringHelper.DecodeBase64Unicode("UgBlAG4AYQBtAGUAZAAgAGcAcgBvAHUAcAAgACcA"),
 				oldName,
-				StringHelper.DecodeBase64Unicode(""),
+				StringHelper.DecodeBase64Unicode("JwAgAHQAbwAgACcA"),
 				newName,
 				StringHelper.DecodeBase64Unicode("JwA=")
 			}));
