@@ -102,11 +102,7 @@ namespace AppContext
 
 		private void contactList_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)Keys.Back && Filter.Length > 0)
-				Filter = Filter.Substring(0, Filter.Length - 1);
-			else if (char.IsLetterOrDigit(e.KeyChar))
-				Filter += e.KeyChar;
-			else
+			if (!ContactSearchForm.TypeInto(ref Filter, e.KeyChar))
 				return;
 			e.Handled = true;
 			for (int i = 0; i < contactList.GetItems().Count; i++)

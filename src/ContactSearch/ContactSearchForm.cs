@@ -24,13 +24,21 @@ namespace ContactSearch
 			fileList.Dock = DockStyle.Fill;
 		}
 
+		// Backspace takes the last character off the typed text, a letter or digit is added to it; other keys leave it.
+		public static bool TypeInto(ref string text, char key)
+		{
+			if (key == (char)Keys.Back && text.Length > 0)
+				text = text.Substring(0, text.Length - 1);
+			else if (char.IsLetterOrDigit(key))
+				text += key;
+			else
+				return false;
+			return true;
+		}
+
 		private void fileList_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)Keys.Back && SearchText.Length > 0)
-				SearchText = SearchText.Substring(0, SearchText.Length - 1);
-			else if (char.IsLetterOrDigit(e.KeyChar))
-				SearchText += e.KeyChar;
-			else
+			if (!TypeInto(ref SearchText, e.KeyChar))
 				return;
 			e.Handled = true;
 			for (int i = 0; i < fileList.GetFileList().Count; i++)
