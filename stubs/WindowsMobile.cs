@@ -36,7 +36,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         Categories
     }
 
-    public class Contact : StoredContact
+    public class Contact : StoredContact, IDisposable
     {
         internal Contact(int line, Dictionary<string, string> fields) : base(line, fields) { }
 
@@ -46,6 +46,7 @@ namespace Microsoft.WindowsMobile.PocketOutlook
         public string RingTone { get => Get("RingTone"); set => Set("RingTone", value); }
 
         public void Update() => Write();
+        public void Dispose() { }
     }
 
     public class PropertySet

@@ -265,14 +265,17 @@ namespace Tests
                 {
                     Assert.Equal(@"\Windows\Ring.wma", p.FirstPath);
                     Click(p, "buttonRingTone");
+                    Click(p, "buttonRingTone");
+                    Click(p, "buttonSmsTone");
                     p.SettingCheckBox01.Checked = true;
                     Click(p, "menuItemDone");
                 },
-                Expect<RingtoneForm>(r => { Field<ListBox>(r, "ringtoneListBox").SelectedIndex = 0; Click(r, "mnuSelect"); }));
+                Expect<RingtoneForm>(r => { Field<ListBox>(r, "ringtoneListBox").SelectedIndex = 0; Click(r, "mnuSelect"); }),
+                Expect<RingtoneForm>(r => Click(r, "mnuCancel")), Expect<RingtoneForm>(r => Click(r, "mnuCancel")));
             string[] lines = File.ReadAllLines(ProfilePath("Quiet"));
             Assert.Equal(39, lines.Length);
             Assert.Equal("True", lines[0]);
-            Assert.Equal(Path.Combine(Home, "My Ringtones", "Beep.wav"), lines[11]);
+            Assert.Equal(new[] { Path.Combine(Home, "My Ringtones", "Beep.wav"), "" }, lines.Skip(11).Take(2));
             Assert.Equal("1", lines[36]);
         }
 

@@ -60,12 +60,13 @@ namespace Tests
         {
             using var app = new Session();
             string[] groups = null;
+            File.WriteAllText(StorePath, Contacts.Replace("Business, Golf", "Golf Club, Golf"));
             InGroups(app, true, f => { Highlight(f, "Golf"); Click(f, "mnuRename"); }, Name("Tennis"), MessageBox());
-            Assert.Equal(new[] { "Business, Tennis", "Personal, Tennis", "Tennis" },
-                new[] { "Adams, Alice", "Brown, Bob", "Davis, Dan" }.Select(n => Store()[n]["Categories"]));
+            string[] members = { "Adams, Alice", "Brown, Bob", "Davis, Dan" };
+            Assert.Equal(new[] { "Golf Club, Tennis", "Personal, Tennis", "Tennis" }, members.Select(n => Store()[n]["Categories"]));
             InGroups(app, true, f => { Mark(f, "Tennis"); Click(f, "mnuRemove"); groups = Groups(f); }, MessageBox(DialogResult.Yes));
-            Assert.Equal(new[] { "Business", "Personal" }, groups);
-            Assert.DoesNotContain(Store().Values, c => c["Categories"].Contains("Tennis"));
+            Assert.Equal(new[] { "Golf Club", "Personal", "Business" }, groups);
+            Assert.Equal(new[] { "Golf Club", "Personal", "" }, members.Select(n => Store()[n]["Categories"]));
             Assert.Equal("Business", Store()["Clark, Carol"]["Categories"]);
         }
 
@@ -91,7 +92,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Profiles_cancel_saves_nothing_and_a_missing_or_empty_name_opens_no_editor()
+        public void Profiles_cancel_saves_nothing_a_missing_or_empty_name_opens_no_editor_and_a_failed_save_is_told()
         {
             using var app = new Session();
             NewProfile(app, "Quiet", p => Click(p, "menuItemCancel"));
@@ -99,6 +100,8 @@ namespace Tests
             Answering(() => Click(app.Main, "mnuEditProfile"), Name("Quiet"), MessageBox());
             Answering(() => Click(app.Main, "mnuEditProfile"), Name(""));
             Answering(() => Click(app.Main, "mnuNewProfile"), f => Click(f, "Cancel"));
+            Directory.CreateDirectory(ProfilePath("Busy"));
+            NewProfile(app, "Busy", p => Click(p, "menuItemDone"), MessageBox());
             Assert.False(Directory.Exists(Path.Combine(Home, "Profiles")) && Directory.GetFiles(Path.Combine(Home, "Profiles")).Any());
         }
 

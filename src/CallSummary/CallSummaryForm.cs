@@ -37,6 +37,7 @@ namespace CallSummary
 		private void OnFormActivated(object sender, System.EventArgs e)
 		{
 			//Start the timer that closes the form
+			closeTimer.Tick -= new System.EventHandler(OnCloseTimerTick);
 			closeTimer.Tick += new System.EventHandler(OnCloseTimerTick);
 			closeTimer.Interval = 20000;
 			closeTimer.Enabled = true;
@@ -61,7 +62,8 @@ namespace CallSummary
 		        	phone.Talk(CallerNumberValue.Text);
 				}
             }
-			catch(Exception){
+			catch(Exception ex){
+				MessageBox.Show(ex.Message);
 			}
 		}
 		
@@ -74,7 +76,8 @@ namespace CallSummary
 			        MessagingApplication.DisplayComposeForm(message);
 				}
 			}
-			catch(Exception){
+			catch(Exception ex){
+				MessageBox.Show(ex.Message);
 			}
 		}
 		// *********************** Delegates end here  ***************************

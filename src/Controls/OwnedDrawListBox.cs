@@ -35,6 +35,8 @@ namespace Controls
 
             ItemHeight = (int)(nameSz.Height) + (int)(charactersSz.Height * 2) + 1;
             g.Dispose();
+            nameFont.Dispose();
+            infoFont.Dispose();
             extendedPaddingLeft = 5;
         }
 
@@ -60,6 +62,9 @@ namespace Controls
             int yHeight = 0;
             
             Color borderColor = SystemColors.InactiveBorder;
+            Pen borderPen = new Pen(borderColor);
+            SolidBrush filterBrush = new SolidBrush(Color.White);
+            SolidBrush foreBrush = new SolidBrush(ForeColor);
 
             nameFont = new Font(Font.Name, 10, FontStyle.Bold);
             infoFont = new Font(Font.Name, 9, FontStyle.Regular);
@@ -91,14 +96,15 @@ namespace Controls
                         bgColor = SystemColors.Highlight;
                     }
                     
-                    g.FillRectangle(new SolidBrush(bgColor), 0, yHeight, ClientSize.Width - (GetScrollBar().Visible ? GetScrollBar().Width : 2), ItemHeight);
+                    using (SolidBrush bgBrush = new SolidBrush(bgColor))
+                        g.FillRectangle(bgBrush, 0, yHeight, ClientSize.Width - (GetScrollBar().Visible ? GetScrollBar().Width : 2), ItemHeight);
                     nameColor = SystemColors.HighlightText;
                 }
                 else
                 {
                     nameColor = ForeColor;
                 }
-                g.DrawLine(new Pen(borderColor), 1, yHeight + ItemHeight, ClientSize.Width - (GetScrollBar().Visible ? GetScrollBar().Width : 2), yHeight + ItemHeight);
+                g.DrawLine(borderPen, 1, yHeight + ItemHeight, ClientSize.Width - (GetScrollBar().Visible ? GetScrollBar().Width : 2), yHeight + ItemHeight);
 
 
                 infoDisplayBrush = new SolidBrush(nameColor);
@@ -107,22 +113,22 @@ namespace Controls
                 {
                     filterSize = g.MeasureString(oC.SortName.Substring(0, filterText.Length), nameFont);
                     filterLenght = extendedPaddingLeft + (int)filterSize.Width;
-                    g.FillRectangle(new SolidBrush(Color.White), new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
-                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, new SolidBrush(ForeColor), extendedPaddingLeft, yHeight);
-                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, new SolidBrush(nameColor), filterLenght, yHeight);
+                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
+                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
+                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLenght, yHeight);
                     filtered = true;
                 }
                 else if (i == GetSelectedIndex() && filterText.Length > 0 && oC.SortName.Length >= filterText.Length)
                 {
                     filterSize = g.MeasureString(oC.SortName.Substring(0, filterText.Length), nameFont);
                     filterLenght = extendedPaddingLeft + (int)filterSize.Width;
-                    g.FillRectangle(new SolidBrush(Color.White), new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
-                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, new SolidBrush(ForeColor), extendedPaddingLeft, yHeight);
-                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, new SolidBrush(nameColor), filterLenght, yHeight);
+                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
+                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
+                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLenght, yHeight);
                 }
                 else
                 {
-                    g.DrawString(oC.SortName, nameFont, new SolidBrush(nameColor), extendedPaddingLeft, yHeight);
+                    g.DrawString(oC.SortName, nameFont, infoDisplayBrush, extendedPaddingLeft, yHeight);
                 }
                 
                 if (!ShowDates)
@@ -137,7 +143,7 @@ namespace Controls
                         dim = oC.Birthday;
                         dim = dim.AddYears((DateTime.Now).Year - oC.Birthday.Year);
                         days = dim.DayOfYear - DateTime.Now.DayOfYear;                        
-                        if (days > 0)
+                        if (days >= 0)
                         {                            
                             tempDaysTillBirthday = string.Format(StringHelper.DecodeBase64Unicode("ewAwADoARAB9AA=="), days);                            
                         }
@@ -166,11 +172,15 @@ namespace Controls
                     oC.Nickname = oC.BusinessPhone + StringHelper.DecodeBase64Unicode("IAAoAFcAKQA=");
                 }
                 g.DrawString(oC.Nickname, infoFont, infoDisplayBrush, (float)extendedPaddingLeft, (float)(yHeight + ((ItemHeight * 2) / 3)));
+                infoDisplayBrush.Dispose();
 
                 yHeight += ItemHeight;
             }
             nameFont.Dispose();
             infoFont.Dispose();
+            borderPen.Dispose();
+            filterBrush.Dispose();
+            foreBrush.Dispose();
             e.Graphics.DrawImage(GetBackBuffer(), 1, 1);
             g.Dispose();
         }

@@ -112,8 +112,12 @@ namespace ProfileEditor
 
         private void OnChangeRingToneClick(object sender, EventArgs e)
         {
-            tonePath = PathLabel1.Text;
+            tonePath = FirstPath;
             SelectTone();
+            if (tonePath.Length == 0)
+            {
+                return;
+            }
             try
             {
                 FirstPath = tonePath;
@@ -128,8 +132,12 @@ namespace ProfileEditor
 
         private void OnChangeSmsToneClick(object sender, EventArgs e)
         {
-            tonePath = PathLabel2.Text;
+            tonePath = SecondPath;
             SelectTone();
+            if (tonePath.Length == 0)
+            {
+                return;
+            }
             try
             {
                 SecondPath = tonePath;
@@ -144,8 +152,12 @@ namespace ProfileEditor
 
         private void OnChangeEmailToneClick(object sender, EventArgs e)
         {
-            tonePath = PathLabel3.Text;
+            tonePath = ThirdPath;
             SelectTone();
+            if (tonePath.Length == 0)
+            {
+                return;
+            }
             try
             {
                 ThirdPath = tonePath;
@@ -343,8 +355,9 @@ namespace ProfileEditor
                     writer.WriteLine(SettingComboBox07.SelectedIndex.ToString());
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {

@@ -76,6 +76,7 @@ namespace Ringtones
 							contact.RingTone = selectedRingtone;
 							contact.Update();
 						}
+						contact.Dispose();
 					}
 				}
 			}

@@ -56,7 +56,7 @@ namespace ScrollableList
 
         public void SetScrollMaximum(int count)
 		{
-			scrollBar.Maximum = (count > 1) ? (count - 1) : count;
+			scrollBar.Maximum = (count > 0) ? (count - 1) : count;
 		}
 
 		#endregion
@@ -209,12 +209,15 @@ namespace ScrollableList
 		{				
 			int visibleCount;
 			
+			base.OnResize(x);
 			Size size = ClientSize;
             visibleCount = size.Height / ItemHeight;
 			
 			try{
 				// position the control
 	            scrollBar.Bounds = new Rectangle(ClientSize.Width - scrollBarWidth, 0, scrollBarWidth, ClientSize.Height);
+				if (backBuffer != null)
+					backBuffer.Dispose();
 			
 				if (items.Count > visibleCount){
 					// hook up scroll bar

@@ -41,15 +41,19 @@ namespace c
 			return false;
 		}
 
-		private static string RemoveCategory(string categories, string name)
+		// The category list with the category called name replaced, or taken out when the replacement is empty.
+		public static string ReplaceCategory(string categories, string name, string replacement)
 		{
 			string[] names = categories.Split(',');
 			string kept = string.Empty;
 			for (int i = 0; i < names.Length; i++)
 			{
-				if (names[i].Trim().Length == 0 || string.Compare(names[i].Trim(), name, true) == 0)
+				string category = names[i].Trim();
+				if (string.Compare(category, name, true) == 0)
+					category = replacement;
+				if (category.Length == 0)
 					continue;
-				kept += (kept.Length > 0 ? StringHelper.DecodeBase64Unicode("LAAgAA==") : string.Empty) + names[i].Trim();
+				kept += (kept.Length > 0 ? StringHelper.DecodeBase64Unicode("LAAgAA==") : string.Empty) + category;
 			}
 			return kept;
 		}
@@ -103,7 +107,7 @@ namespace c
 				else if (marked)
 					contact.Categories = GroupName;
 				else
-					contact.Categories = RemoveCategory(contact.Categories, GroupName);
+					contact.Categories = ReplaceCategory(contact.Categories, GroupName, string.Empty);
 				contact.Save();
 			}
 			GroupListForm.refreshPending = true;

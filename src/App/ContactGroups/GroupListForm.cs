@@ -109,6 +109,7 @@ namespace App.ContactGroups
 			}
 			catch (Exception)
 			{
+				return null;
 			}
 			return groups;
 		}
@@ -134,6 +135,7 @@ namespace App.ContactGroups
 							if (name.Length > 0 && !groups.Contains(name))
 								groups.Add(name);
 						}
+						contact.Dispose();
 					}
 				}
 			}
@@ -190,6 +192,7 @@ namespace App.ContactGroups
 			}
 			catch (Exception)
 			{
+				MessageBox.Show(StringHelper.DecodeBase64Unicode("VABoAGUAIABnAHIAbwB1AHAAIABjAG8AdQBsAGQAIABuAG8AdAAgAGIAZQAgAGMAcgBlAGEAdABlAGQALgAgAFAAbABlAGEAcwBlACAAdAByAHkAIABhAGcAYQBpAG4A"));
 			}
 		}
 
@@ -278,7 +281,7 @@ namespace App.ContactGroups
 					{
 						contact = (PocketOutlook.ContactItem)contacts.Item(1);
 						if (useCategories)
-							contact.Categories = contact.Categories.Replace(oldName, newName);
+							contact.Categories = c.GroupEditDialog.ReplaceCategory(contact.Categories, oldName, newName);
 						else
 							contact.CompanyName = newName;
 						contact.Save();
@@ -356,7 +359,7 @@ namespace App.ContactGroups
 						{
 							contact = (PocketOutlook.ContactItem)contacts.Item(1);
 							if (useCategories)
-								contact.Categories = contact.Categories.Replace(groupName, string.Empty);
+								contact.Categories = c.GroupEditDialog.ReplaceCategory(contact.Categories, groupName, string.Empty);
 							else
 								contact.CompanyName = string.Empty;
 							contact.Save();
@@ -437,7 +440,7 @@ namespace App.ContactGroups
 		{
 			string groupName = string.Empty;
 			PocketOutlook.Items contacts = null;
-			TextMessaging.ComposeForm composeForm = new TextMessaging.ComposeForm();
+			TextMessaging.ComposeForm composeForm = null;
 			SmsMessage message = new SmsMessage();
 			if (CountCheckedGroups() == 0)
 			{
@@ -485,6 +488,7 @@ namespace App.ContactGroups
 			}
 			finally
 			{
+				Cursor.Current = Cursors.Default;
 				if (composeForm != null)
 					composeForm.Dispose();
 				contacts = null;
@@ -543,10 +547,12 @@ namespace App.ContactGroups
 				}
 				catch (Exception)
 				{
+					MessageBox.Show(StringHelper.DecodeBase64Unicode("QQBuACAAZQByAHIAbwByACAAbwBjAGMAdQByAGUAZAAgAHcAaABpAGwAZQAgAGcAZQB0AHQAaQBuAGcAIAB0AGgAZQAgAEcAcgBvAHUAcAAgAE0AZQBtAGIAZQByAHMA"));
 				}
 			}
 			finally
 			{
+				Cursor.Current = Cursors.Default;
 				if (composeForm != null)
 					composeForm.Dispose();
 				contacts = null;

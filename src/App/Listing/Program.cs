@@ -66,6 +66,9 @@ namespace App.Listing
 			int itemTop=0;
 	
 			borderColor=SystemColors.InactiveBorder;
+			Pen borderPen=new Pen(borderColor);
+			SolidBrush markBrush=new SolidBrush(Color.White);
+			SolidBrush foreBrush=new SolidBrush(ForeColor);
 	
 			itemFont=new Font(Font.Name,10.0F,FontStyle.Bold);
 			for(int i=GetScrollBar().Value;i<GetScrollBar().Value+GetVisibleCount();i++){
@@ -86,37 +89,43 @@ namespace App.Listing
 					else{
 						backColor=SystemColors.Highlight;
 					}
-					g.FillRectangle(new SolidBrush(backColor),0,itemTop,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),ItemHeight);
+					using(SolidBrush backBrush=new SolidBrush(backColor))
+						g.FillRectangle(backBrush,0,itemTop,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),ItemHeight);
 					textColor=SystemColors.HighlightText;
 					done=false;
 				}
 				else{
 					textColor=ForeColor;
 				}
-				g.DrawLine(new Pen(borderColor),1,itemTop+ItemHeight,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),itemTop+ItemHeight);
+				g.DrawLine(borderPen,1,itemTop+ItemHeight,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),itemTop+ItemHeight);
+				SolidBrush textBrush=new SolidBrush(textColor);
 				line=fi.Name.Replace(fi.Extension,"");
 				name=ContactSearchForm.SearchText;
 				if(name.Length>0 && line.StartsWith(name, StringComparison.CurrentCultureIgnoreCase) && !matched){
 					sz=g.MeasureString(line.Substring(0,name.Length),itemFont);
 					startx=textLeft+(int)sz.Width;
-					g.FillRectangle(new SolidBrush(Color.White),new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
-					g.DrawString(line.Substring(0,name.Length),itemFont,new SolidBrush(ForeColor),textLeft,itemTop);
-					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,new SolidBrush(textColor),startx,itemTop);
+					g.FillRectangle(markBrush,new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
+					g.DrawString(line.Substring(0,name.Length),itemFont,foreBrush,textLeft,itemTop);
+					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,textBrush,startx,itemTop);
 					matched=true;
 				}
 				else if(i==GetSelectedIndex() && name.Length > 0 && line.Length >= name.Length){
 					sz=g.MeasureString(line.Substring(0,name.Length),itemFont);
 					startx=textLeft+(int)sz.Width;
-					g.FillRectangle(new SolidBrush(Color.White),new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
-					g.DrawString(line.Substring(0,name.Length),itemFont,new SolidBrush(ForeColor),textLeft,itemTop);
-					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,new SolidBrush(textColor),startx,itemTop);
+					g.FillRectangle(markBrush,new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
+					g.DrawString(line.Substring(0,name.Length),itemFont,foreBrush,textLeft,itemTop);
+					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,textBrush,startx,itemTop);
 				}
 				else{
-					g.DrawString(line,itemFont,new SolidBrush(textColor),textLeft,itemTop);
+					g.DrawString(line,itemFont,textBrush,textLeft,itemTop);
 				}
+				textBrush.Dispose();
 				itemTop+=ItemHeight;
 			}
 			itemFont.Dispose();
+			borderPen.Dispose();
+			markBrush.Dispose();
+			foreBrush.Dispose();
 			e.Graphics.DrawImage(GetBuffer(),1,1);
 			g.Dispose();
 		}
@@ -379,10 +388,13 @@ namespace App.Directories
 		{
 			int lines;
 			Size size=ClientSize;
+			base.OnResize(e);
 			if(ItemHeight<=0)
 				return;
 			lines=size.Height/ItemHeight;
 			scrollBar.Bounds=new Rectangle(ClientSize.Width-scrollBarWidth,0,scrollBarWidth,ClientSize.Height);
+			if(buffer!=null)
+				buffer.Dispose();
 			if(files.Count>lines){
 				scrollBar.Visible=true;
 				scrollBar.LargeChange=lines;
