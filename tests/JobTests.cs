@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using App.ContactGroups;
 using AppContext;
-using c;
 using CallSummary;
 using ContactSearch;
 using Controls;

@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using App.ContactGroups;
-using c;
 using ProfileEditor;
 using Ringtones;
 using Xunit;

@@ -49,7 +49,7 @@ namespace Ringtones
 			{
 				if (filterByPersonalName && string.Compare(contact.CompanyName, name, true) == 0)
 					return true;
-				if (filterByDisplayName && c.GroupEditDialog.HasCategory(contact.Categories, name))
+				if (filterByDisplayName && App.ContactGroups.GroupEditDialog.HasCategory(contact.Categories, name))
 					return true;
 			}
 			return false;

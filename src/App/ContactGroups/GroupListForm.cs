@@ -150,7 +150,7 @@ namespace App.ContactGroups
 		private void mnuNewGroup_Click(object sender, EventArgs e)
 		{
 			string groupName;
-			c.GroupEditDialog editDialog;
+			GroupEditDialog editDialog;
 			try
 			{
 				NameEntry.NameEntryForm nameForm = new NameEntry.NameEntryForm();
@@ -168,7 +168,7 @@ namespace App.ContactGroups
 						MessageBox.Show(StringHelper.DecodeBase64Unicode("VABoAGkAcwAgAGcAcgBvAHUAcAAgAGEAbAByAGUAYQBkAHkAIABlAHgAaQBzAHQAcwAuACAAUABsAGUAYQBzAGUAIAB0AHIAeQAgAGEAIABkAGkAZgBmAGUAcgBlAG4AdAAgAG4AYQBtAGUAIQA="));
 						return;
 					}
-					editDialog = new c.GroupEditDialog();
+					editDialog = new GroupEditDialog();
 					editDialog.GroupName = groupName;
 					if (useCategories)
 						editDialog.IsNewCategoryGroup = true;
@@ -220,7 +220,7 @@ namespace App.ContactGroups
 			}
 			index = groupListView.SelectedIndices[0];
 			string groupName = groupListView.Items[index].Text;
-			c.GroupEditDialog editDialog = new c.GroupEditDialog();
+			GroupEditDialog editDialog = new GroupEditDialog();
 			editDialog.GroupName = groupName;
 			editDialog.AllowEditing = allowEditing;
 			if (useCategories)
@@ -281,7 +281,7 @@ namespace App.ContactGroups
 					{
 						contact = (PocketOutlook.ContactItem)contacts.Item(1);
 						if (useCategories)
-							contact.Categories = c.GroupEditDialog.ReplaceCategory(contact.Categories, oldName, newName);
+							contact.Categories = GroupEditDialog.ReplaceCategory(contact.Categories, oldName, newName);
 						else
 							contact.CompanyName = newName;
 						contact.Save();
@@ -359,7 +359,7 @@ namespace App.ContactGroups
 						{
 							contact = (PocketOutlook.ContactItem)contacts.Item(1);
 							if (useCategories)
-								contact.Categories = c.GroupEditDialog.ReplaceCategory(contact.Categories, groupName, string.Empty);
+								contact.Categories = GroupEditDialog.ReplaceCategory(contact.Categories, groupName, string.Empty);
 							else
 								contact.CompanyName = string.Empty;
 							contact.Save();

@@ -2,12 +2,11 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using App.ContactGroups;
 using App.Models;
 using AppContext;
 using Controls;
 
-namespace c
+namespace App.ContactGroups
 {
 	public class GroupEditDialog : Form
 	{
