@@ -528,8 +528,8 @@ namespace SELLATIX.Properties
 }
 namespace App.Options
 {
-	public enum ViewOptions : int
+	public enum KeyModifiers : int
 	{
-		None=0,Option1=1,Option2=2,Option4=4,Option8=8,Option4096=4096,
+		None=0,Alt=1,Control=2,Shift=4,Windows=8,KeyUp=4096,
 	}
 }
