@@ -10,9 +10,9 @@ namespace Ringtones
 	public class RingtoneForm : Form
 	{
 		public string selectedRingtone;
-		public bool filterByDisplayName;
-		public bool filterByPersonalName;
-		public ArrayList contactNames = new ArrayList();
+		public bool filterByCategory;
+		public bool filterByCompany;
+		public ArrayList groupNames = new ArrayList();
 		private ArrayList ringtonePaths = new ArrayList();
 		private IContainer components;
 		private MainMenu mainMenu;
@@ -45,11 +45,11 @@ namespace Ringtones
 
 		private bool IsInGroups(Contact contact)
 		{
-			foreach (string name in contactNames)
+			foreach (string name in groupNames)
 			{
-				if (filterByPersonalName && string.Compare(contact.CompanyName, name, true) == 0)
+				if (filterByCompany && string.Compare(contact.CompanyName, name, true) == 0)
 					return true;
-				if (filterByDisplayName && App.ContactGroups.GroupEditDialog.HasCategory(contact.Categories, name))
+				if (filterByCategory && App.ContactGroups.GroupEditDialog.HasCategory(contact.Categories, name))
 					return true;
 			}
 			return false;
@@ -63,7 +63,7 @@ namespace Ringtones
 				return;
 			}
 			selectedRingtone = (string)ringtonePaths[ringtoneListBox.SelectedIndex];
-			if (contactNames.Count > 0)
+			if (groupNames.Count > 0)
 			{
 				using (OutlookSession session = new OutlookSession())
 				{

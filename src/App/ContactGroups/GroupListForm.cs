@@ -423,13 +423,13 @@ namespace App.ContactGroups
 			}
 			Ringtones.RingtoneForm ringtoneForm = new Ringtones.RingtoneForm();
 			if (useCategories)
-				ringtoneForm.filterByDisplayName = true;
+				ringtoneForm.filterByCategory = true;
 			else
-				ringtoneForm.filterByPersonalName = true;
+				ringtoneForm.filterByCompany = true;
 			for (int i = 0; i < groupListView.Items.Count; i++)
 			{
 				if (groupListView.Items[i].Checked)
-					ringtoneForm.contactNames.Add(groupListView.Items[i].Text);
+					ringtoneForm.groupNames.Add(groupListView.Items[i].Text);
 			}
 			ringtoneForm.ShowDialog();
 			ringtoneForm.Dispose();
