@@ -262,7 +262,7 @@ namespace Tests
             using var app = new Session();
             NewProfile(app, "Quiet", p =>
                 {
-                    Assert.Equal(@"\Windows\Ring.wma", p.FirstPath);
+                    Assert.Equal(@"\Windows\Ring.wma", p.RingTonePath);
                     Click(p, "buttonRingTone");
                     Click(p, "buttonRingTone");
                     Click(p, "buttonSmsTone");
@@ -282,13 +282,13 @@ namespace Tests
         public void Edit_profile_brings_its_settings_back_and_done_saves_them()
         {
             using var app = new Session();
-            NewProfile(app, "Quiet", p => { p.SettingCheckBox01.Checked = true; p.SecondPath = "/tones/sms.wav"; p.SettingComboBox06.SelectedIndex = 5; Click(p, "menuItemDone"); });
+            NewProfile(app, "Quiet", p => { p.SettingCheckBox01.Checked = true; p.SmsTonePath = "/tones/sms.wav"; p.SettingComboBox06.SelectedIndex = 5; Click(p, "menuItemDone"); });
             string[] saved = File.ReadAllLines(ProfilePath("Quiet"));
             Answering(() => Click(app.Main, "mnuEditProfile"), Name("Quiet"), Expect<ProfileEditorForm>(p =>
             {
                 Assert.True(p.SettingCheckBox01.Checked);
                 Assert.Equal(5, p.SettingComboBox06.SelectedIndex);
-                Assert.Equal("sms.wav", p.PathLabel2.Text);
+                Assert.Equal("sms.wav", p.SmsTonePathLabel.Text);
                 p.SettingCheckBox09.Checked = true;
                 Click(p, "menuItemDone");
             }));

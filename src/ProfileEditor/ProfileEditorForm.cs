@@ -21,9 +21,9 @@ namespace ProfileEditor
         private Label labelSystemVolume;
         public CheckBox SettingCheckBox02;
         public CheckBox SettingCheckBox03;
-        public Label PathLabel1;
-        public Label PathLabel2;
-        public Label PathLabel3;
+        public Label RingTonePathLabel;
+        public Label SmsTonePathLabel;
+        public Label EmailTonePathLabel;
         private Button buttonRingTone;
         private Button buttonSmsTone;
         private Button buttonEmailTone;
@@ -78,9 +78,9 @@ namespace ProfileEditor
         public ComboBox SettingComboBox07;
         private string tonePath = string.Empty;
         public string SettingsFilePath = string.Empty;
-        public string FirstPath = string.Empty;
-        public string SecondPath = string.Empty;
-        public string ThirdPath = string.Empty;
+        public string RingTonePath = string.Empty;
+        public string SmsTonePath = string.Empty;
+        public string EmailTonePath = string.Empty;
 
         public ProfileEditorForm()
         {
@@ -112,7 +112,7 @@ namespace ProfileEditor
 
         private void OnChangeRingToneClick(object sender, EventArgs e)
         {
-            tonePath = FirstPath;
+            tonePath = RingTonePath;
             SelectTone();
             if (tonePath.Length == 0)
             {
@@ -120,9 +120,9 @@ namespace ProfileEditor
             }
             try
             {
-                FirstPath = tonePath;
+                RingTonePath = tonePath;
                 FileInfo fileInfo = new FileInfo(tonePath);
-                PathLabel1.Text = fileInfo.Name;
+                RingTonePathLabel.Text = fileInfo.Name;
             }
             catch (Exception ex)
             {
@@ -132,7 +132,7 @@ namespace ProfileEditor
 
         private void OnChangeSmsToneClick(object sender, EventArgs e)
         {
-            tonePath = SecondPath;
+            tonePath = SmsTonePath;
             SelectTone();
             if (tonePath.Length == 0)
             {
@@ -140,9 +140,9 @@ namespace ProfileEditor
             }
             try
             {
-                SecondPath = tonePath;
+                SmsTonePath = tonePath;
                 FileInfo fileInfo = new FileInfo(tonePath);
-                PathLabel2.Text = fileInfo.Name;
+                SmsTonePathLabel.Text = fileInfo.Name;
             }
             catch (Exception ex)
             {
@@ -152,7 +152,7 @@ namespace ProfileEditor
 
         private void OnChangeEmailToneClick(object sender, EventArgs e)
         {
-            tonePath = ThirdPath;
+            tonePath = EmailTonePath;
             SelectTone();
             if (tonePath.Length == 0)
             {
@@ -160,9 +160,9 @@ namespace ProfileEditor
             }
             try
             {
-                ThirdPath = tonePath;
+                EmailTonePath = tonePath;
                 FileInfo fileInfo = new FileInfo(tonePath);
-                PathLabel3.Text = fileInfo.Name;
+                EmailTonePathLabel.Text = fileInfo.Name;
             }
             catch (Exception ex)
             {
@@ -184,8 +184,8 @@ namespace ProfileEditor
                     if (rootKey != null)
                     {
                         string savedSound = rootKey.GetValue(StringHelper.DecodeBase64Unicode("UwBhAHYAZQBkAFMAbwB1AG4AZAA="), "").ToString();
-                        PathLabel1.Text = savedSound;
-                        FirstPath = savedSound;
+                        RingTonePathLabel.Text = savedSound;
+                        RingTonePath = savedSound;
                     }
                 }
                 catch (Exception ex)
@@ -218,26 +218,26 @@ namespace ProfileEditor
                                 wavePath = (string) subKey.GetValue(StringHelper.DecodeBase64Unicode("VwBhAHYAZQA="));
                                 if (wavePath != null && wavePath.Length > 0)
                                 {
-                                    PathLabel2.Text = wavePath;
+                                    SmsTonePathLabel.Text = wavePath;
                                 }
                                 else
                                 {
-                                    PathLabel2.Text = "";
+                                    SmsTonePathLabel.Text = "";
                                 }
-                                SecondPath = PathLabel2.Text;
+                                SmsTonePath = SmsTonePathLabel.Text;
                             }
                             else if (defaultSound.EndsWith(StringHelper.DecodeBase64Unicode("OlRncfF2Rv9iyZDItRlTigGCkslIgACIgACIgACIggCI9AycvUmcgICIgACIgACIgACIgACdyZ0dqfmcvJHdxFmZivWfvNmLvNmZvEzcvtGclx2YjlHd0V2bcpyZpZ3XhNXYk9ychl2bsVGblJUZyl2dsJXYodyYiBCbtASZvVHc9AXYyVXdlhXJsVHcuAHcfdCIlVwUDJSKkg1dthGchVHUT1iciwzPuQ3KslFI0Fmcl5WaldWataUZu5kILJXVOlkKusFIggCItRUK3USPDpTOiAycpNncOllLkFmU8VUKuUVPigDXg8kIrpFJggCIolFNHgieOBWLkFmUg8VUKuUVPigSXNFJ9YTI2lmclRWYg0WYy9VOxsFImJye0V2dhJXdK1WP38VIpkTOikzczVnIpkTPagCfo42ctJHbp5TYlNnbpZnciBSXggCd0VmdlR2X9IDXs4WYyFGd31CXn5TasbCLlRDX9IDXg0DXg0DXbpRXZpxWZv5WO2lmclRWYgQWY3VUSgwJX"), StringComparison.OrdinalIgnoreCase))
                             {
                                 wavePath = (string) subKey.GetValue(StringHelper.DecodeBase64Unicode("VwBhAHYAZQA="));
                                 if (wavePath != null && wavePath.Length > 0)
                                 {
-                                    PathLabel3.Text = wavePath;
+                                    EmailTonePathLabel.Text = wavePath;
                                 }
                                 else
                                 {
-                                    PathLabel3.Text = "";
+                                    EmailTonePathLabel.Text = "";
                                 }
-                                ThirdPath = PathLabel3.Text;
+                                EmailTonePath = EmailTonePathLabel.Text;
                             }
                         }
                         if (subKey != null)
@@ -325,9 +325,9 @@ namespace ProfileEditor
                     writer.WriteLine(SettingCheckBox02.Checked);
                     writer.WriteLine(SettingCheckBox09.Checked);
                     writer.WriteLine(SettingCheckBox03.Checked);
-                    writer.WriteLine(FirstPath);
-                    writer.WriteLine(SecondPath);
-                    writer.WriteLine(ThirdPath);
+                    writer.WriteLine(RingTonePath);
+                    writer.WriteLine(SmsTonePath);
+                    writer.WriteLine(EmailTonePath);
                     writer.WriteLine(SettingCheckBox10.Checked);
                     writer.WriteLine(SettingCheckBox11.Checked);
                     writer.WriteLine(SettingCheckBox12.Checked);
@@ -390,9 +390,9 @@ namespace ProfileEditor
             this.labelSystemVolume = new Label();
             this.SettingCheckBox02 = new CheckBox();
             this.SettingCheckBox03 = new CheckBox();
-            this.PathLabel1 = new Label();
-            this.PathLabel2 = new Label();
-            this.PathLabel3 = new Label();
+            this.RingTonePathLabel = new Label();
+            this.SmsTonePathLabel = new Label();
+            this.EmailTonePathLabel = new Label();
             this.buttonRingTone = new Button();
             this.buttonSmsTone = new Button();
             this.buttonEmailTone = new Button();
@@ -497,18 +497,18 @@ namespace ProfileEditor
             this.SettingCheckBox03.Size = new Size(0x37, 20);
             this.SettingCheckBox03.TabIndex = 10;
             this.SettingCheckBox03.Text = StringHelper.DecodeBase64Unicode("VwBpAEYAaQA=");
-            this.PathLabel1.Location = new Point(5, 0x10d);
-            this.PathLabel1.Name = StringHelper.DecodeBase64Unicode("bABSAGkAbgBnAHQAbwBuAGUA");
-            this.PathLabel1.Size = new Size(220, 20);
-            this.PathLabel1.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
-            this.PathLabel2.Location = new Point(6, 0x142);
-            this.PathLabel2.Name = StringHelper.DecodeBase64Unicode("bABTAE0AUwBUAG8AbgBlAA==");
-            this.PathLabel2.Size = new Size(220, 20);
-            this.PathLabel2.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
-            this.PathLabel3.Location = new Point(5, 0x17c);
-            this.PathLabel3.Name = StringHelper.DecodeBase64Unicode("bABFAG0AYQBpAGwAVABvAG4AZQA=");
-            this.PathLabel3.Size = new Size(220, 20);
-            this.PathLabel3.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
+            this.RingTonePathLabel.Location = new Point(5, 0x10d);
+            this.RingTonePathLabel.Name = StringHelper.DecodeBase64Unicode("bABSAGkAbgBnAHQAbwBuAGUA");
+            this.RingTonePathLabel.Size = new Size(220, 20);
+            this.RingTonePathLabel.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
+            this.SmsTonePathLabel.Location = new Point(6, 0x142);
+            this.SmsTonePathLabel.Name = StringHelper.DecodeBase64Unicode("bABTAE0AUwBUAG8AbgBlAA==");
+            this.SmsTonePathLabel.Size = new Size(220, 20);
+            this.SmsTonePathLabel.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
+            this.EmailTonePathLabel.Location = new Point(5, 0x17c);
+            this.EmailTonePathLabel.Name = StringHelper.DecodeBase64Unicode("bABFAG0AYQBpAGwAVABvAG4AZQA=");
+            this.EmailTonePathLabel.Size = new Size(220, 20);
+            this.EmailTonePathLabel.Text = StringHelper.DecodeBase64Unicode("TgBPAE4ARQA=");
             this.buttonRingTone.BackColor = SystemColors.ActiveBorder;
             this.buttonRingTone.ForeColor = SystemColors.ActiveCaptionText;
             this.buttonRingTone.Location = new Point(0x80, 0xf3);
@@ -799,9 +799,9 @@ namespace ProfileEditor
             base.Controls.Add(this.buttonEmailTone);
             base.Controls.Add(this.buttonSmsTone);
             base.Controls.Add(this.buttonRingTone);
-            base.Controls.Add(this.PathLabel3);
-            base.Controls.Add(this.PathLabel2);
-            base.Controls.Add(this.PathLabel1);
+            base.Controls.Add(this.EmailTonePathLabel);
+            base.Controls.Add(this.SmsTonePathLabel);
+            base.Controls.Add(this.RingTonePathLabel);
             base.Controls.Add(this.SettingComboBox07);
             base.Controls.Add(this.SettingComboBox06);
             base.Controls.Add(this.SettingComboBox05);
