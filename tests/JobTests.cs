@@ -88,10 +88,10 @@ namespace Tests
             var items = app.List.GetItems();
             Key(app.List, Keys.Down);
             Key(app.List, Keys.Return);
-            Assert.True(items[0].IsFavorite);
+            Assert.True(items[0].IsChecked);
             Assert.Equal(1, app.List.SelectedCount);
             Key(app.List, Keys.Return);
-            Assert.False(items[0].IsFavorite);
+            Assert.False(items[0].IsChecked);
             for (int i = 0; i < 8; i++)
                 Key(app.List, Keys.Down);
             Key(app.List, Keys.Up);
@@ -100,7 +100,7 @@ namespace Tests
             Assert.True(top > 0);
             Tap(app.List, 20, 5);
             Assert.Equal(top, app.List.GetSelectedIndex());
-            Assert.True(items[top].IsFavorite);
+            Assert.True(items[top].IsChecked);
         }
 
         [Fact]
@@ -149,7 +149,7 @@ namespace Tests
                 Expect<GroupEditDialog>(d =>
                 {
                     var list = Field<OwnedDrawListBox>(d, "contactList");
-                    Assert.DoesNotContain(list.GetItems(), r => r.IsFavorite);
+                    Assert.DoesNotContain(list.GetItems(), r => r.IsChecked);
                     Tap(list, 20, 5);
                     Key(list, Keys.Down);
                     Key(list, Keys.Return);
@@ -169,7 +169,7 @@ namespace Tests
                 Expect<GroupEditDialog>(d =>
                 {
                     var list = Field<OwnedDrawListBox>(d, "contactList");
-                    Assert.Equal(new[] { "Adams, Alice", "Brown, Bob", "Davis, Dan" }, list.GetItems().Where(r => r.IsFavorite).Select(r => r.SortName));
+                    Assert.Equal(new[] { "Adams, Alice", "Brown, Bob", "Davis, Dan" }, list.GetItems().Where(r => r.IsChecked).Select(r => r.SortName));
                     Tap(list, 20, Call<int>(list, "get_ItemHeight") * 3 + 5);
                     Click(d, "mnuDone");
                 }),

@@ -43,16 +43,16 @@ namespace Controls
         protected override void OnPaint(PaintEventArgs e)
         {
             Color nameColor;
-            ContactRecord oC = null;
+            ContactRecord contact = null;
             SolidBrush infoDisplayBrush = null;
             bool filtered = false;
-            int filterLenght = 0;
+            int filterLength = 0;
             string filterText = string.Empty;
             SizeF filterSize = new SizeF();
             string tempBirthday = string.Empty;
             string tempDaysTillBirthday = string.Empty;
             int days = 0;
-            DateTime dim = new DateTime();
+            DateTime nextBirthday = new DateTime();
             
             GetScrollBar().Maximum = GetItems().Count - 1;
             
@@ -72,15 +72,15 @@ namespace Controls
             for (int i = GetScrollBar().Value; i < GetScrollBar().Value + GetVisibleItemCount(); i++)
             {
                 if (GetItems().Count == 0 || i >= GetItems().Count) break;
-                oC = GetItems()[i];
+                contact = GetItems()[i];
                 
-                filterLenght = 0;
+                filterLength = 0;
                 filterText=string.Empty;
 
-                if (i == GetSelectedIndex() || oC.IsFavorite)
+                if (i == GetSelectedIndex() || contact.IsChecked)
                 {
                     Color bgColor;
-                    if (oC.IsFavorite)
+                    if (contact.IsChecked)
                     {
                         if (i == GetSelectedIndex())
                         {
@@ -109,69 +109,69 @@ namespace Controls
 
                 infoDisplayBrush = new SolidBrush(nameColor);
                 filterText = DisplayProfile.Filter;
-                if (filterText.Length > 0 && (oC.SortName.StartsWith(filterText, StringComparison.CurrentCultureIgnoreCase)) && !filtered)
+                if (filterText.Length > 0 && (contact.SortName.StartsWith(filterText, StringComparison.CurrentCultureIgnoreCase)) && !filtered)
                 {
-                    filterSize = g.MeasureString(oC.SortName.Substring(0, filterText.Length), nameFont);
-                    filterLenght = extendedPaddingLeft + (int)filterSize.Width;
-                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
-                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
-                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLenght, yHeight);
+                    filterSize = g.MeasureString(contact.SortName.Substring(0, filterText.Length), nameFont);
+                    filterLength = extendedPaddingLeft + (int)filterSize.Width;
+                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLength - 6, ItemHeight / 3));
+                    g.DrawString(contact.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
+                    g.DrawString(contact.SortName.Substring(filterText.Length, contact.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLength, yHeight);
                     filtered = true;
                 }
-                else if (i == GetSelectedIndex() && filterText.Length > 0 && oC.SortName.Length >= filterText.Length)
+                else if (i == GetSelectedIndex() && filterText.Length > 0 && contact.SortName.Length >= filterText.Length)
                 {
-                    filterSize = g.MeasureString(oC.SortName.Substring(0, filterText.Length), nameFont);
-                    filterLenght = extendedPaddingLeft + (int)filterSize.Width;
-                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLenght - 6, ItemHeight / 3));
-                    g.DrawString(oC.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
-                    g.DrawString(oC.SortName.Substring(filterText.Length, oC.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLenght, yHeight);
+                    filterSize = g.MeasureString(contact.SortName.Substring(0, filterText.Length), nameFont);
+                    filterLength = extendedPaddingLeft + (int)filterSize.Width;
+                    g.FillRectangle(filterBrush, new Rectangle(extendedPaddingLeft, yHeight + 1, filterLength - 6, ItemHeight / 3));
+                    g.DrawString(contact.SortName.Substring(0, filterText.Length), nameFont, foreBrush, extendedPaddingLeft, yHeight);
+                    g.DrawString(contact.SortName.Substring(filterText.Length, contact.SortName.Length - filterText.Length), nameFont, infoDisplayBrush, filterLength, yHeight);
                 }
                 else
                 {
-                    g.DrawString(oC.SortName, nameFont, infoDisplayBrush, extendedPaddingLeft, yHeight);
+                    g.DrawString(contact.SortName, nameFont, infoDisplayBrush, extendedPaddingLeft, yHeight);
                 }
                 
                 if (!ShowDates)
                 {
-                    g.DrawString(oC.CompanyName.ToUpper(), infoFont, infoDisplayBrush, (float)extendedPaddingLeft, (float)(yHeight + (ItemHeight / 3)));
+                    g.DrawString(contact.CompanyName.ToUpper(), infoFont, infoDisplayBrush, extendedPaddingLeft, yHeight + (ItemHeight / 3));
                 }
                 else
                 {
-                    tempBirthday = oC.Birthday.ToShortDateString().Equals(StringHelper.DecodeBase64Unicode("MQAvADEALwAwADEA")) ? "" : oC.Birthday.ToShortDateString();
+                    tempBirthday = contact.Birthday.ToShortDateString().Equals(StringHelper.DecodeBase64Unicode("MQAvADEALwAwADEA")) ? "" : contact.Birthday.ToShortDateString();
                     if (tempBirthday.Length > 0)
                     {
-                        dim = oC.Birthday;
-                        dim = dim.AddYears((DateTime.Now).Year - oC.Birthday.Year);
-                        days = dim.DayOfYear - DateTime.Now.DayOfYear;                        
+                        nextBirthday = contact.Birthday;
+                        nextBirthday = nextBirthday.AddYears(DateTime.Now.Year - contact.Birthday.Year);
+                        days = nextBirthday.DayOfYear - DateTime.Now.DayOfYear;                        
                         if (days >= 0)
                         {                            
                             tempDaysTillBirthday = string.Format(StringHelper.DecodeBase64Unicode("ewAwADoARAB9AA=="), days);                            
                         }
                         else
                         {
-                            dim = dim.AddYears(1);
-                            days = dim.DayOfYear - DateTime.Now.DayOfYear;                            
+                            nextBirthday = nextBirthday.AddYears(1);
+                            days = nextBirthday.DayOfYear - DateTime.Now.DayOfYear;                            
                             tempDaysTillBirthday = string.Format(StringHelper.DecodeBase64Unicode("ewAwADoARAB9AA=="), 365 + days);
                         }
 
                         tempBirthday += StringHelper.DecodeBase64Unicode("IAAoAA==") + tempDaysTillBirthday + StringHelper.DecodeBase64Unicode("IABkAGEAeQBzACAAbABlAGYAdAApAA==");
                     }
 
-                    g.DrawString(tempBirthday, infoFont, infoDisplayBrush, (float)extendedPaddingLeft, (float)(yHeight + (ItemHeight / 3)));
+                    g.DrawString(tempBirthday, infoFont, infoDisplayBrush, extendedPaddingLeft, yHeight + (ItemHeight / 3));
                 }
-                if (oC.PhoneRank == ContactRecord.HomePhoneRank)
+                if (contact.PhoneRank == ContactRecord.HomePhoneRank)
                 {
-                    oC.Nickname = oC.HomePhone + StringHelper.DecodeBase64Unicode("IAAoAEgAKQA=");
+                    contact.Nickname = contact.HomePhone + StringHelper.DecodeBase64Unicode("IAAoAEgAKQA=");
                 }
-                else if (oC.PhoneRank == ContactRecord.MobilePhoneRank)
+                else if (contact.PhoneRank == ContactRecord.MobilePhoneRank)
                 {
-                    oC.Nickname = oC.MobilePhone + StringHelper.DecodeBase64Unicode("IAAoAE0AKQA=");
+                    contact.Nickname = contact.MobilePhone + StringHelper.DecodeBase64Unicode("IAAoAE0AKQA=");
                 }
-                else if (oC.PhoneRank == ContactRecord.BusinessPhoneRank)
+                else if (contact.PhoneRank == ContactRecord.BusinessPhoneRank)
                 {
-                    oC.Nickname = oC.BusinessPhone + StringHelper.DecodeBase64Unicode("IAAoAFcAKQA=");
+                    contact.Nickname = contact.BusinessPhone + StringHelper.DecodeBase64Unicode("IAAoAFcAKQA=");
                 }
-                g.DrawString(oC.Nickname, infoFont, infoDisplayBrush, (float)extendedPaddingLeft, (float)(yHeight + ((ItemHeight * 2) / 3)));
+                g.DrawString(contact.Nickname, infoFont, infoDisplayBrush, extendedPaddingLeft, yHeight + ((ItemHeight * 2) / 3));
                 infoDisplayBrush.Dispose();
 
                 yHeight += ItemHeight;
@@ -189,21 +189,21 @@ namespace Controls
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            ContactRecord ac = null;
+            ContactRecord contact = null;
             if (e.KeyCode == Keys.Enter)
             {
                 if (GetSelectedIndex() >= 0 && GetSelectedIndex() < GetItems().Count)
                 {
-                    ac = GetItems()[GetSelectedIndex()];
-                    if (!ac.IsFavorite)
+                    contact = GetItems()[GetSelectedIndex()];
+                    if (!contact.IsChecked)
                     {
-                        ac.IsFavorite = true;
+                        contact.IsChecked = true;
                         CheckedItems.Add(GetSelectedIndex());
                         SelectedCount++;
                     }
                     else
                     {
-                        ac.IsFavorite = false;
+                        contact.IsChecked = false;
                         CheckedItems.Remove(GetSelectedIndex());
                         SelectedCount--;
                     }

@@ -80,7 +80,7 @@ namespace App.ContactGroups
 				ContactRecord record = new ContactRecord(contact);
 				if (IsMember(contact))
 				{
-					record.IsFavorite = true;
+					record.IsChecked = true;
 					contactList.CheckedItems.Add(i);
 					contactList.SelectedCount++;
 				}
@@ -96,7 +96,7 @@ namespace App.ContactGroups
 			for (int i = 0; i < contacts.Count; i++)
 			{
 				PocketOutlook.ContactItem contact = (PocketOutlook.ContactItem)contacts[i];
-				bool marked = contactList.GetItems()[i].IsFavorite;
+				bool marked = contactList.GetItems()[i].IsChecked;
 				if (marked == IsMember(contact))
 					continue;
 				if (!IsCategoryGroup())

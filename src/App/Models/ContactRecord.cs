@@ -16,7 +16,7 @@ namespace App.Models
 		public string MobilePhone;
 		public string BusinessPhone;
 		public int PhoneRank;
-		public bool IsFavorite;
+		public bool IsChecked;
 
 		public ContactRecord(PocketOutlook.ContactItem contact)
 		{
