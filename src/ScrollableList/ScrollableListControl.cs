@@ -78,11 +78,11 @@ namespace ScrollableList
 		/// <summary>
 		/// Handles mouse down events
 		/// </summary>
-		/// <param name="x">The event data</param>
-        protected override void OnMouseDown(MouseEventArgs x)
+		/// <param name="e">The event data</param>
+        protected override void OnMouseDown(MouseEventArgs e)
 		{
 			// set the selected index
-			SetSelectedIndex(scrollBar.Value + x.Y / ItemHeight);
+			SetSelectedIndex(scrollBar.Value + e.Y / ItemHeight);
 
 			// if a valid ltem, then navigate
 			if(GetSelectedIndex() != -1 && GetSelectedIndex() < GetItems().Count)
@@ -95,10 +95,10 @@ namespace ScrollableList
 		/// <summary>
 		/// Raises the <see cref="SelectedIndexChanged"/> event.
 		/// </summary>
-		/// <param name="x">Event arguments.</param>
-        protected virtual void OnSelectedIndexChanged(EventArgs x)
+		/// <param name="e">Event arguments.</param>
+        protected virtual void OnSelectedIndexChanged(EventArgs e)
 		{
-			if (selectedIndexChanged != null) selectedIndexChanged(this, x);
+			if (selectedIndexChanged != null) selectedIndexChanged(this, e);
 		}
 
 		#endregion
@@ -159,9 +159,9 @@ namespace ScrollableList
 			return keyData == Keys.Up || keyData == Keys.Down || base.IsInputKey(keyData);
 		}
 
-		protected override void OnKeyDown(KeyEventArgs x)
+		protected override void OnKeyDown(KeyEventArgs e)
 		{
-			Keys key = x.KeyCode;
+			Keys key = e.KeyCode;
 			switch(key){
 				case Keys.Up:
 					if (GetSelectedIndex() > scrollBar.Minimum){
@@ -187,7 +187,7 @@ namespace ScrollableList
 				default:
 					break;
 			}
-			base.OnKeyDown(x);
+			base.OnKeyDown(e);
 		}
 		
 		/// <summary>
@@ -204,12 +204,12 @@ namespace ScrollableList
 		/// <summary>
 		/// Resizes the control
 		/// </summary>
-		/// <param name="x"></param>
-        protected override void OnResize(EventArgs x)
+		/// <param name="e"></param>
+        protected override void OnResize(EventArgs e)
 		{				
 			int visibleCount;
 			
-			base.OnResize(x);
+			base.OnResize(e);
 			Size size = ClientSize;
             visibleCount = size.Height / ItemHeight;
 			
@@ -242,14 +242,14 @@ namespace ScrollableList
 			}
 		}
 		
-        protected Color GetContrastColor(Color x)
+        protected Color GetContrastColor(Color background)
 		{
-			if(x.Equals(Color.Empty)){
+			if(background.Equals(Color.Empty)){
 				return Color.Black;
 			}
 			
-			int y = x.R + x.G + x.B;
-			if (y > 256)
+			int sum = background.R + background.G + background.B;
+			if (sum > 256)
 			{
 				return Color.Black;
 			}
