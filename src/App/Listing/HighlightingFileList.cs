@@ -290,8 +290,7 @@ namespace App.Directories
 						string[] subDirs=Directory.GetDirectories(path);
 						for(int i=0;i<subDirs.Length;i++)
 						{
-							string to_use=subDirs[i];
-							found.AddRange(FindFiles(to_use,recursive));
+							found.AddRange(FindFiles(subDirs[i],recursive));
 						}
 					}
 				}
