@@ -54,11 +54,11 @@ namespace App.Listing
 			Color textColor;Color backColor;Color borderColor;
 	
 			FileInfo fi=null;
-			bool done=false;
+			bool isChecked=false;
 			string line=string.Empty;
 			bool matched=false;
 			int startx=0;
-			string name=string.Empty;
+			string searchText=string.Empty;
 			SizeF sz=new SizeF();
 	
 			Graphics g=Graphics.FromImage(GetBuffer());
@@ -75,12 +75,12 @@ namespace App.Listing
 				if(GetFileList().Count==0)
 					break;
 				startx=0;
-				name=string.Empty;
+				searchText=string.Empty;
 				fi=new FileInfo((string)GetFileList()[i]);
 				if(GetCheckedItems().Get(i))
-					done=true;
-				if(i==GetSelectedIndex() || done){
-					if(done){
+					isChecked=true;
+				if(i==GetSelectedIndex() || isChecked){
+					if(isChecked){
 						if(i==GetSelectedIndex())
 							backColor=SystemColors.HotTrack;
 						else
@@ -92,7 +92,7 @@ namespace App.Listing
 					using(SolidBrush backBrush=new SolidBrush(backColor))
 						g.FillRectangle(backBrush,0,itemTop,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),ItemHeight);
 					textColor=SystemColors.HighlightText;
-					done=false;
+					isChecked=false;
 				}
 				else{
 					textColor=ForeColor;
@@ -100,21 +100,21 @@ namespace App.Listing
 				g.DrawLine(borderPen,1,itemTop+ItemHeight,ClientSize.Width-(GetScrollBar().Visible?GetScrollBar().Width:2),itemTop+ItemHeight);
 				SolidBrush textBrush=new SolidBrush(textColor);
 				line=fi.Name.Replace(fi.Extension,"");
-				name=ContactSearchForm.SearchText;
-				if(name.Length>0 && line.StartsWith(name, StringComparison.CurrentCultureIgnoreCase) && !matched){
-					sz=g.MeasureString(line.Substring(0,name.Length),itemFont);
+				searchText=ContactSearchForm.SearchText;
+				if(searchText.Length>0 && line.StartsWith(searchText, StringComparison.CurrentCultureIgnoreCase) && !matched){
+					sz=g.MeasureString(line.Substring(0,searchText.Length),itemFont);
 					startx=textLeft+(int)sz.Width;
 					g.FillRectangle(markBrush,new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
-					g.DrawString(line.Substring(0,name.Length),itemFont,foreBrush,textLeft,itemTop);
-					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,textBrush,startx,itemTop);
+					g.DrawString(line.Substring(0,searchText.Length),itemFont,foreBrush,textLeft,itemTop);
+					g.DrawString(line.Substring(searchText.Length,line.Length-searchText.Length),itemFont,textBrush,startx,itemTop);
 					matched=true;
 				}
-				else if(i==GetSelectedIndex() && name.Length > 0 && line.Length >= name.Length){
-					sz=g.MeasureString(line.Substring(0,name.Length),itemFont);
+				else if(i==GetSelectedIndex() && searchText.Length > 0 && line.Length >= searchText.Length){
+					sz=g.MeasureString(line.Substring(0,searchText.Length),itemFont);
 					startx=textLeft+(int)sz.Width;
 					g.FillRectangle(markBrush,new Rectangle(textLeft,itemTop+1,startx-4,ItemHeight));
-					g.DrawString(line.Substring(0,name.Length),itemFont,foreBrush,textLeft,itemTop);
-					g.DrawString(line.Substring(name.Length,line.Length-name.Length),itemFont,textBrush,startx,itemTop);
+					g.DrawString(line.Substring(0,searchText.Length),itemFont,foreBrush,textLeft,itemTop);
+					g.DrawString(line.Substring(searchText.Length,line.Length-searchText.Length),itemFont,textBrush,startx,itemTop);
 				}
 				else{
 					g.DrawString(line,itemFont,textBrush,textLeft,itemTop);
