@@ -24,7 +24,7 @@ namespace GdiInterop
 		//Vertex structure        
 		public struct GradientVertex
 		{
-			public GradientVertex(int x, int y, Color color) : this(x, y, (ushort)color.R, (ushort)color.G,(ushort)color.B,(ushort)color.A){}
+			public GradientVertex(int x, int y, Color color) : this(x, y, color.R, color.G, color.B, color.A){}
 			public GradientVertex(int x, int y, ushort red, ushort green, ushort blue, ushort alpha)
 			{
 				X = x;
