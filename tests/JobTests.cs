@@ -213,6 +213,15 @@ namespace Tests
             Assert.Equal(new[] { "Adams, Alice", "Brown, Bob", "Davis, Dan" }, app.Names);
             Click(app.Main, "mnuAllContacts");
             Assert.Equal(7, app.Names.Length);
+
+            // The shown group removed leaves the list empty; All Contacts paints its contacts again.
+            InGroups(app, false, f => { Highlight(f, "Northwind"); Click(f, "Select"); });
+            InGroups(app, false, f => { Mark(f, "Northwind"); Click(f, "mnuRemove"); }, MessageBox(DialogResult.Yes));
+            app.List.Refresh();
+            Assert.Empty(app.Names);
+            Click(app.Main, "mnuAllContacts");
+            app.List.Refresh();
+            Assert.True(HasText(Call<Bitmap>(app.List, "GetBackBuffer"), 2, Call<int>(app.List, "get_ItemHeight") / 3));
         }
 
         [Fact]

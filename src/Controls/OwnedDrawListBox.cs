@@ -54,7 +54,7 @@ namespace Controls
             int days = 0;
             DateTime nextBirthday = new DateTime();
             
-            GetScrollBar().Maximum = GetItems().Count - 1;
+            SetScrollMaximum(GetItems().Count);
             
             Graphics g = Graphics.FromImage(GetBackBuffer());
             GradientHelper.DrawGradient(g, this.ClientRectangle, Color.White, SystemColors.ScrollBar, GradientHelper.GradientDirection.Vertical);

@@ -236,7 +236,7 @@ namespace ScrollableList
 					backBuffer = new Bitmap(ClientSize.Width - 1, ClientSize.Height - 2);
 				}
 
-				scrollBar.Maximum = items.Count - 1;
+				SetScrollMaximum(items.Count);
 			}
 			catch(Exception){			
 			}
